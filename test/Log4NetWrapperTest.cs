@@ -1,0 +1,22 @@
+using System.IO;
+using System.Reflection;
+using log4net;
+using log4net.Appender;
+using Torvano.Client.Loggers;
+using Xunit;
+
+public class Log4NetWrapperTest
+{
+	[Fact]
+	public void LogsUnderNameAndType()
+	{
+		File.WriteAllText($"{Assembly.GetEntryAssembly().Location}.config", "<configuration><log4net><appender name=\"m\" type=\"log4net.Appender.MemoryAppender\"/><root><appender-ref ref=\"m\"/></root></log4net></configuration>");
+		var provider = new Log4NetWrapper();
+		provider.GetLogger("a").Info("hi");
+		provider.GetLogger(typeof(Log4NetWrapperTest)).Warn("x");
+		var events = ((MemoryAppender)LogManager.GetRepository(typeof(Log4NetWrapper).Assembly).GetAppenders()[0]).GetEvents();
+		Assert.Equal("a", events[0].LoggerName);
+		Assert.Equal("hi", events[0].RenderedMessage);
+		Assert.Equal(nameof(Log4NetWrapperTest), events[1].LoggerName);
+	}
+}
