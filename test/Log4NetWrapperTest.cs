@@ -17,6 +17,6 @@ public class Log4NetWrapperTest
 		var events = ((MemoryAppender)LogManager.GetRepository(typeof(Log4NetWrapper).Assembly).GetAppenders()[0]).GetEvents();
 		Assert.Equal("a", events[0].LoggerName);
 		Assert.Equal("hi", events[0].RenderedMessage);
-		Assert.Equal(nameof(Log4NetWrapperTest), events[1].LoggerName);
+		Assert.Equal(typeof(Log4NetWrapperTest).FullName, events[1].LoggerName);
 	}
 }
