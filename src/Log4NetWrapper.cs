@@ -11,24 +11,24 @@ namespace Torvano.Client.Loggers
 	{
 		private static readonly object synchObj = new object();
 
-		private readonly Log4NetLogger m_Logger;
+		private Log4NetLogger m_Logger;
 
 		public Log4NetWrapper()
 		{
 			// Reads log4net settings from the executable's own config file, so Trader.exe uses
 			// Trader.exe.config, and reloads them whenever that file changes.
 			XmlConfigurator.ConfigureAndWatch(new FileInfo($"{Assembly.GetEntryAssembly().Location}.config"));
-			m_Logger = new Log4NetLogger();
 		}
 
 		public ILogger GetLogger(string name)
 		{
             object obj;
             ILogger result;
-            // Setting the shared logger's target and returning it happen under one static lock, so
+            // Setting a new logger's target and returning it happen under one static lock, so
             // concurrent callers never interleave these two steps.
             lock (obj = synchObj)
             {
+                m_Logger = new Log4NetLogger();
                 m_Logger.Logger = LogManager.GetLogger(name);
                 result = m_Logger;
             }
@@ -42,6 +42,7 @@ namespace Torvano.Client.Loggers
             ILogger result;
             lock (obj = synchObj)
             {
+                m_Logger = new Log4NetLogger();
                 m_Logger.Logger = LogManager.GetLogger(type);
                 result = m_Logger;
             }

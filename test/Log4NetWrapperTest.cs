@@ -12,11 +12,12 @@ public class Log4NetWrapperTest
 	{
 		File.WriteAllText($"{Assembly.GetEntryAssembly().Location}.config", "<configuration><log4net><appender name=\"m\" type=\"log4net.Appender.MemoryAppender\"/><root><appender-ref ref=\"m\"/></root></log4net></configuration>");
 		var provider = new Log4NetWrapper();
-		provider.GetLogger("a").Info("hi");
+		var a = provider.GetLogger("a");
 		provider.GetLogger(typeof(Log4NetWrapperTest)).Warn("x");
+		a.Info("hi");
 		var events = ((MemoryAppender)LogManager.GetRepository(typeof(Log4NetWrapper).Assembly).GetAppenders()[0]).GetEvents();
-		Assert.Equal("a", events[0].LoggerName);
-		Assert.Equal("hi", events[0].RenderedMessage);
-		Assert.Equal(typeof(Log4NetWrapperTest).FullName, events[1].LoggerName);
+		Assert.Equal("a", events[1].LoggerName);
+		Assert.Equal("hi", events[1].RenderedMessage);
+		Assert.Equal(typeof(Log4NetWrapperTest).FullName, events[0].LoggerName);
 	}
 }
